@@ -112,7 +112,7 @@ namespace webcam_15
 			}
 		
 			// With resolution 100 the dialog opens in the fon_100 folder.
-			ofd.InitialDirectory = Environment.CurrentDirectory + "\\fon_" + resolution.ToString();
+			ofd.InitialDirectory = Path.Combine(Environment.CurrentDirectory, "fon_" + resolution.ToString());
 			ofd.Filter = "Все файлы *|*.*|Файлы jpg|*.jpg|Файлы png|*.png";       //адрес и фильтр файлов предлагаемых для открытия
 			ofd.FilterIndex = 0;
 			ofd.FileName = "";
@@ -120,7 +120,7 @@ namespace webcam_15
 			try
 			{
 				// With numPicture 0 this loads the file "00.jpg" from that folder.
-				string path= ofd.InitialDirectory + "\\0" + numPicture.ToString()+".jpg";
+				string path= Path.Combine(ofd.InitialDirectory, "0" + numPicture.ToString()+".jpg");
 				System.Drawing.Image def = new Bitmap(path);
 				pBox.Image = def;            //загружаем его в pictureBox	
 			} catch
