@@ -524,9 +524,10 @@ namespace webcam_15
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if(myDb != null) {
-				// The player's level is cleared on a background thread while the form closes.
+				// The player's level is cleared on its own thread while the form closes. It is not a
+				// background thread, so the program waits for it before it exits.
 				Thread thr1 = new Thread(clearLevel);
-				thr1.IsBackground = true;
+				thr1.IsBackground = false;
 				thr1.Start();
 			}
 		}
