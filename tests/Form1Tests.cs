@@ -201,8 +201,8 @@ namespace webcam_15.Tests
 		[Test]
 		public void VersusConnectsAndAMixWritesTheOwnRow()
 		{
-			SetRow(1, 25, 7);
 			StartVersus();
+			SetRow(1, 25, 7);
 			Click("btnSlice");
 			Click("btnMix");
 			int level = Field<ProgressBar>("pb1").Value;
