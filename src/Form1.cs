@@ -219,6 +219,9 @@ namespace webcam_15
 		/// </summary>
 		private void btnSlice_Click(object sender, EventArgs e)
 		{
+			// Without a picture there is nothing to cut.
+			if(pBox.Image == null)
+				return;
 			// countImage and posLast must be updated before getImage runs, because getImage uses
 			// them to pick the blank cell.
 			countImage = size * size;
@@ -234,6 +237,7 @@ namespace webcam_15
 			heightImage = bitmap.Height / size;										//каждый участок равен высоте битмап / на кол. картинок высот.	
 			//заходим в цикл до общего числа нарезанных картинок и каждой картинке устанавливаем свои параметры	
 			for(int i = 0; i < countImage; i++) {
+				listPB[i].Image?.Dispose();                                         //старый рисунок больше не нужен
 				listPB[i].Image = getImage(i);                                     //приравниваем каждый рисунок к getImage(i)
 				listPB[i].Left = pBox.Left + widthImage * (i % size);   //левый верхний 
 				listPB[i].Top = pBox.Top + heightImage * (i / size);
@@ -241,6 +245,10 @@ namespace webcam_15
 				listPB[i].Height = heightImage;
 				listPB[i].Visible = true;
 				listPB[i].SizeMode = PictureBoxSizeMode.Normal;
+			}
+			// Boxes left over from a larger grid are hidden, so they can't be clicked.
+			for(int i = countImage; i < listPB.Count; i++) {
+				listPB[i].Visible = false;
 			}
 			pBox.Visible = false;
 			//присваиваем картинкам их числа

@@ -54,15 +54,19 @@ namespace webcam_15.Tests
 		}
 
 		[Test]
-		public void StartWithoutIniShowsItsMessageAndKeepsThePlayer()
+		public void StartWithoutIniOrPictureShowsTheMessagesKeepsThePlayerAndCutsNothing()
 		{
 			Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
 			Form1.numPlayer = 2;
 			var messages = new List<string>();
 			try {
-				WithDialogs(Start, box => { messages.Add((string)box.GetType().GetField("msgbox_text", Hidden).GetValue(box)); box.Close(); });
+				WithDialogs(Start, box => Answer(box, null, messages));
 				CollectionAssert.Contains(messages, "Не удалось ПЕРЕназначить номер игрока");
+				CollectionAssert.Contains(messages, "Не удалось ПЕРЕназначить рисунок по умолчанию");
 				Assert.AreEqual("VERSUS - игрок 2", form.Text);
+				Click("btnSlice");
+				Field<Button>("btnSlice").ContextMenuStrip.Items["size4"].PerformClick();
+				Assert.AreEqual(0, Tiles().FindAll(t => t.Visible).Count);
 			}
 			finally {
 				Form1.numPlayer = 1;
@@ -101,7 +105,7 @@ namespace webcam_15.Tests
 		}
 
 		[Test]
-		public void FieldSizeMenuReslicesAtThatSize()
+		public void FieldSizeMenuReslicesAtThatSizeAndHidesTheRestOfALargerGrid()
 		{
 			Start();
 			var items = Field<Button>("btnSlice").ContextMenuStrip.Items;
@@ -111,6 +115,8 @@ namespace webcam_15.Tests
 			Assert.AreEqual(16, Field<ProgressBar>("pb1").Maximum);
 			Assert.IsTrue(((ToolStripMenuItem)items["size4"]).Checked);
 			Assert.IsFalse(((ToolStripMenuItem)items["size3"]).Checked);
+			items["size3"].PerformClick();
+			Assert.AreEqual(9, Tiles().FindAll(t => t.Visible).Count);
 		}
 
 		[Test]
@@ -292,6 +298,22 @@ namespace webcam_15.Tests
 				};
 				timer.Start();
 				act();
+			}
+		}
+
+		/// <summary>
+		/// Notes the text of a message box and closes it, or chooses file in a file dialog.
+		/// </summary>
+		static void Answer(Form dialog, string file, List<string> messages)
+		{
+			FieldInfo text = dialog.GetType().GetField("msgbox_text", Hidden);
+			if (text != null) {
+				messages.Add((string)text.GetValue(dialog));
+				dialog.Close();
+			}
+			else {
+				dialog.ActiveControl.Text = file;
+				dialog.AcceptButton.PerformClick();
 			}
 		}
 
