@@ -439,7 +439,7 @@ namespace webcam_15
 		private void setNewConnection() {
 			MySQL.setConnection();
 			if(MySQL.conn == null) {
-				btnVersus.Checked = false;
+				this.Invoke(new MethodInvoker(() => btnVersus.Checked = false));
 			}
 			
 			// The button text is changed through Invoke, which waits for the UI thread to run it.

@@ -227,6 +227,30 @@ namespace webcam_15.Tests
 		}
 
 		[Test]
+		public void VersusWithTheServerDownUnchecksItselfOnTheFormsThread()
+		{
+			Start();
+			var setting = ConfigurationManager.ConnectionStrings["versus"];
+			string connectionString = setting.ConnectionString;
+			typeof(ConfigurationElement).GetField("readOnly", Hidden).SetValue(setting, false);
+			setting.ConnectionString = connectionString + ";Port=1";	// nothing listens there
+			MySQL.conn?.Dispose();
+			MySQL.conn = null;
+			var box = Field<CheckBox>("btnVersus");
+			var threads = new List<int>();
+			box.CheckedChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+			try {
+				box.Checked = true;
+				Assert.IsTrue(WaitFor(() => !box.Checked && box.Text == "VERSUS"));
+			}
+			finally {
+				setting.ConnectionString = connectionString;
+			}
+			CollectionAssert.AreEqual(new[] { Thread.CurrentThread.ManagedThreadId, Thread.CurrentThread.ManagedThreadId }, threads);
+			Assert.IsNull(Field<MySQL>("myDb"));
+		}
+
+		[Test]
 		public void VersusReconnectsAfterAFailedQuery()
 		{
 			StartVersus();
