@@ -282,9 +282,15 @@ namespace webcam_15
 		{
 			if (ofd.ShowDialog() == DialogResult.Cancel)
 				return;
-			// Loading a picture resets the counters, stops the clock and returns the tags to the
-			// solved order.
-			pBox.Load(ofd.FileName);
+			// Loading a picture resets the counters, stops the clock and returns the tags, and the
+			// tiles of the last cut picture, to the solved order. A file that is no picture changes
+			// nothing.
+			try {
+				pBox.Load(ofd.FileName);
+			} catch {
+				MessageBox.Show("Не удалось загрузить рисунок");
+				return;
+			}
 			pBox.Visible = true;
 			
 			txtStep.BackColor = Color.Teal;
@@ -297,6 +303,10 @@ namespace webcam_15
 			tim.Enabled = false;
 			for(int i = 0; i < countImage; i++) {
 				listPB[i].Tag = i;
+				if(bitmap != null) {
+					listPB[i].Image?.Dispose();
+					listPB[i].Image = getImage(i);
+				}
 			}
 			posLast = countImage - 1;
 		}

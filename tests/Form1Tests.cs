@@ -76,14 +76,22 @@ namespace webcam_15.Tests
 		[Test]
 		public void ChangePictureShowsTheChosenFileAndResetsTheCounters()
 		{
-			string file = Path.Combine(Path.GetTempPath(), "webcam_15-picture.png");
+			// A folder of its own keeps the file dialog, which opens there the second time, small.
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+			string file = Path.Combine(folder, "picture.png");
 			using (var picture = new Bitmap(200, 100))
 				picture.Save(file, ImageFormat.Png);
+			string notAPicture = Path.Combine(folder, "notes.txt");
+			File.WriteAllText(notAPicture, "no picture");
+			var messages = new List<string>();
 			Start();
 			Click("btnSlice");
 			Click("btnMix");
 			ClickTile(0);
-			WithDialogs(() => Click("btnLoadImage"), dialog => { dialog.ActiveControl.Text = file; dialog.AcceptButton.PerformClick(); });
+			WithDialogs(() => Click("btnLoadImage"), dialog => Answer(dialog, notAPicture, messages));
+			CollectionAssert.AreEqual(new[] { "Не удалось загрузить рисунок" }, messages);
+			Assert.AreEqual(new Size(1280, 720), Field<PictureBox>("pBox").Image.Size);
+			WithDialogs(() => Click("btnLoadImage"), dialog => Answer(dialog, file, messages));
 			Assert.AreEqual(new Size(200, 100), Field<PictureBox>("pBox").Image.Size);
 			Assert.IsTrue(Field<PictureBox>("pBox").Visible);
 			Assert.AreEqual("0", Field<TextBox>("txtStep").Text);
