@@ -76,7 +76,7 @@ namespace webcam_15
 			
 			try
 			{
-				String[] ini = File.ReadAllLines(("player.ini"), Encoding.UTF8);
+				String[] ini = File.ReadAllLines("player.ini", Encoding.UTF8);
 				// Each ini line is read as two space-separated parts, and the second part is the
 				// value. numPlayer indexes the four bars as numPlayer - 1, so it must be from 1 to
 				// 4.
@@ -121,8 +121,7 @@ namespace webcam_15
 			{
 				// With numPicture 0 this loads the file "00.jpg" from that folder.
 				string path= Path.Combine(ofd.InitialDirectory, "0" + numPicture.ToString()+".jpg");
-				System.Drawing.Image def = new Bitmap(path);
-				pBox.Image = def;            //загружаем его в pictureBox	
+				pBox.Image = new Bitmap(path);            //загружаем его в pictureBox	
 			} catch
 			{
 				MessageBox.Show("Не удалось ПЕРЕназначить рисунок по умолчанию");
@@ -189,7 +188,7 @@ namespace webcam_15
 		/// <param name="pos">позиция</param>
 		/// <returns>рисунок</returns>
 		public static Image getImage(int pos) {
-			Rectangle r; r = new Rectangle();      //переменная для хранения, какую часть рисунка вырезали
+			Rectangle r = new Rectangle();      //переменная для хранения, какую часть рисунка вырезали
 			// Cell origin from row and column. With size 3 and a 960x540 picture, tiles are
 			// 320x180 and pos 5 starts at (640, 180).
 			r.X = widthImage * (pos % size);
